@@ -5,12 +5,16 @@ static internal class Module
     [MethodImpl(MethodImplOptions.PreserveSig|MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
     extern public static uint _WinMainCRTStartup();
 
+    // Windows Forms requires a single-threaded apartment, so this is set before any form
+    // exists.
+    [System.STAThread]
+    static unsafe int Main()
+    {
+        return WinMain(null, null, null, 0);
+    }
+
     static unsafe public int WinMain(HINSTANCE__ * hInstance, HINSTANCE__ * hPrevInstance, sbyte * lpCmdLine, int nCmdShow)
     {
-        // Windows Forms requires a single-threaded apartment, so this is set before any form
-        // exists.
-        System.Threading.Thread.CurrentThread.ApartmentState = System.Threading.ApartmentState.STA;
-
         // This must run before the form is created for the styles to apply.
         System.Windows.Forms.Application.EnableVisualStyles();
         System.Windows.Forms.Application.DoEvents();

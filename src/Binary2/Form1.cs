@@ -16,6 +16,7 @@ namespace Binary2  {
 		private System.Windows.Forms.Label lblChars;
 		private System.Windows.Forms.Label lblTotalChars;
 		private System.Windows.Forms.Button btnSelect;
+		private System.Windows.Forms.ToolTip tipConvert = new System.Windows.Forms.ToolTip();
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -151,7 +152,7 @@ namespace Binary2  {
 			this.lblChars.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.lblChars.Location = new System.Drawing.Point(696, 336);
 			this.lblChars.Name = "lblChars";
-			this.lblChars.Size = new System.Drawing.Size(72, 16);
+			this.lblChars.Size = new System.Drawing.Size(72, 20);
 			this.lblChars.TabIndex = 6;
 			this.lblChars.Text = "0";
 			this.lblChars.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -212,6 +213,54 @@ namespace Binary2  {
 				btnSelect.Enabled = true;
 			
 			stringConvert();
+		}
+
+		/// <summary>
+		/// Converts txtInput by the checked radio button, and shows the result and its character count.
+		/// </summary>
+		private void stringConvert()
+		{
+			string[] codes;
+			if (rbtnString.Checked)
+			{
+				codes = new string[txtInput.Text.Length];
+				for (int i = 0; i < codes.Length; i++)
+					codes[i] = Convert.ToString(txtInput.Text[i], 2).PadLeft(8, '0');
+				txtResult.Text = String.Join(" ", codes);
+			}
+			else
+			{
+				codes = txtInput.Text.Split(new char[] {' ', '\r', '\n'}, StringSplitOptions.RemoveEmptyEntries);
+				char[] chars = new char[codes.Length];
+				for (int i = 0; i < codes.Length; i++)
+					chars[i] = (char)Convert.ToInt32(codes[i], 2);
+				txtResult.Text = new string(chars);
+			}
+			lblChars.Text = codes.Length.ToString();
+		}
+
+		/// <summary>
+		/// Fires when Binary is checked and again when String is checked.
+		/// </summary>
+		private void rbtnBinary_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (rbtnBinary.Checked)
+				lblInput.Text = "Enter Binary...";
+			else
+				lblInput.Text = "Enter a String...";
+		}
+
+		private void btnSelect_Click(object sender, System.EventArgs e)
+		{
+			txtInput.Text = txtResult.Text;
+		}
+
+		private void bntConvert_MouseHover(object sender, System.EventArgs e)
+		{
+			if (rbtnString.Checked)
+				tipConvert.SetToolTip(bntConvert, "String to Binary");
+			else
+				tipConvert.SetToolTip(bntConvert, "Binary to String");
 		}
 
 	}
