@@ -17,7 +17,6 @@ public class Form1Tests
         Form1 form = new Form1();
         form.Show();
         Find<RadioButton>(form, "rbtnBinary").Checked = fromBinary;
-        Find<RadioButton>(form, "rbtnString").Checked = !fromBinary;
         Find<TextBox>(form, "txtInput").Text = input;
         Find<Button>(form, "bntConvert").PerformClick();
         return form;
