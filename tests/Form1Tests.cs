@@ -18,7 +18,7 @@ public class Form1Tests
         form.Show();
         Find<RadioButton>(form, "rbtnBinary").Checked = fromBinary;
         Find<TextBox>(form, "txtInput").Text = input;
-        Find<Button>(form, "bntConvert").PerformClick();
+        Find<Button>(form, "btnConvert").PerformClick();
         return form;
     }
 
@@ -92,7 +92,7 @@ public class Form1Tests
             Find<Button>(form, "btnSelect").PerformClick();
             Assert.Equal("01001000 01101001 00001101 00001010", Find<TextBox>(form, "txtInput").Text);
             Find<RadioButton>(form, "rbtnBinary").Checked = true;
-            Find<Button>(form, "bntConvert").PerformClick();
+            Find<Button>(form, "btnConvert").PerformClick();
             Assert.Equal("Hi\r\n", Find<TextBox>(form, "txtResult").Text);
         }
     }
@@ -103,7 +103,7 @@ public class Form1Tests
         using (Form1 form = new Form1())
         {
             form.Show();
-            Button convert = Find<Button>(form, "bntConvert");
+            Button convert = Find<Button>(form, "btnConvert");
             MethodInfo hover = typeof(Control).GetMethod("OnMouseHover", BindingFlags.NonPublic | BindingFlags.Instance);
             ToolTip tip = (ToolTip)typeof(Form1).GetField("tipConvert", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
             hover.Invoke(convert, new object[] { EventArgs.Empty });

@@ -8,7 +8,7 @@ namespace Binary2  {
 	{
 		private System.Windows.Forms.Label lblInput;
 		private System.Windows.Forms.TextBox txtInput;
-		private System.Windows.Forms.Button bntConvert;
+		private System.Windows.Forms.Button btnConvert;
 		private System.Windows.Forms.GroupBox gbxBinary;
 		private System.Windows.Forms.RadioButton rbtnString;
 		private System.Windows.Forms.RadioButton rbtnBinary;
@@ -52,7 +52,7 @@ namespace Binary2  {
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(Form1));
 			this.lblInput = new System.Windows.Forms.Label();
 			this.txtInput = new System.Windows.Forms.TextBox();
-			this.bntConvert = new System.Windows.Forms.Button();
+			this.btnConvert = new System.Windows.Forms.Button();
 			this.gbxBinary = new System.Windows.Forms.GroupBox();
 			this.rbtnBinary = new System.Windows.Forms.RadioButton();
 			this.rbtnString = new System.Windows.Forms.RadioButton();
@@ -87,17 +87,17 @@ namespace Binary2  {
 			this.txtInput.Text = "";
 			this.txtInput.WordWrap = false;
 			// 
-			// bntConvert
+			// btnConvert
 			// 
-			this.bntConvert.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.bntConvert.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.bntConvert.Location = new System.Drawing.Point(664, 112);
-			this.bntConvert.Name = "bntConvert";
-			this.bntConvert.Size = new System.Drawing.Size(104, 40);
-			this.bntConvert.TabIndex = 3;
-			this.bntConvert.Text = "Convert!";
-			this.bntConvert.Click += new System.EventHandler(this.bntConvert_Click);
-			this.bntConvert.MouseHover += new System.EventHandler(this.bntConvert_MouseHover);
+			this.btnConvert.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.btnConvert.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.btnConvert.Location = new System.Drawing.Point(664, 112);
+			this.btnConvert.Name = "btnConvert";
+			this.btnConvert.Size = new System.Drawing.Size(104, 40);
+			this.btnConvert.TabIndex = 3;
+			this.btnConvert.Text = "Convert!";
+			this.btnConvert.Click += new System.EventHandler(this.btnConvert_Click);
+			this.btnConvert.MouseHover += new System.EventHandler(this.btnConvert_MouseHover);
 			// 
 			// gbxBinary
 			// 
@@ -179,7 +179,7 @@ namespace Binary2  {
 			// 
 			// Form1
 			// 
-			this.AcceptButton = this.bntConvert;
+			this.AcceptButton = this.btnConvert;
 			this.AutoScaleBaseSize = new System.Drawing.Size(7, 16);
 			this.ClientSize = new System.Drawing.Size(774, 356);
 			this.Controls.Add(this.btnSelect);
@@ -187,7 +187,7 @@ namespace Binary2  {
 			this.Controls.Add(this.lblChars);
 			this.Controls.Add(this.txtResult);
 			this.Controls.Add(this.gbxBinary);
-			this.Controls.Add(this.bntConvert);
+			this.Controls.Add(this.btnConvert);
 			this.Controls.Add(this.txtInput);
 			this.Controls.Add(this.lblInput);
 			this.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -205,7 +205,7 @@ namespace Binary2  {
 		/// <summary>
 		/// Pressing Enter also runs this handler, because this button is the form's AcceptButton.
 		/// </summary>
-		private void bntConvert_Click(object sender, System.EventArgs e)
+		private void btnConvert_Click(object sender, System.EventArgs e)
 		{
 			// btnSelect starts disabled and is enabled only by non-empty input. Empty input leaves
 			// it unchanged, and the conversion still runs.
@@ -255,12 +255,12 @@ namespace Binary2  {
 			txtInput.Text = txtResult.Text;
 		}
 
-		private void bntConvert_MouseHover(object sender, System.EventArgs e)
+		private void btnConvert_MouseHover(object sender, System.EventArgs e)
 		{
 			if (rbtnString.Checked)
-				tipConvert.SetToolTip(bntConvert, "String to Binary");
+				tipConvert.SetToolTip(btnConvert, "String to Binary");
 			else
-				tipConvert.SetToolTip(bntConvert, "Binary to String");
+				tipConvert.SetToolTip(btnConvert, "Binary to String");
 		}
 
 	}
